@@ -64,10 +64,9 @@ namespace SoundLevelF
                 return false;
             }
 
-            // The device on the other end must use the same 19200 baud rate. The list index is
-            // looked up again in a fresh port list, so it relies on the same order as when the
-            // list was filled.
-            port = new SerialPort(SerialPort.GetPortNames()[COMportList.SelectedIndex], 19200);
+            // The device on the other end must use the same 19200 baud rate. The selected item
+            // names the port, whatever ports have come or gone since the list was filled.
+            port = new SerialPort(COMportList.SelectedItem.ToString(), 19200);
             try
             {
                 port.Open();
