@@ -17,6 +17,10 @@ namespace SoundLevelF
             {
                 components.Dispose();
             }
+            if (disposing && (port != null))
+            {
+                port.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -100,8 +100,8 @@ namespace SoundLevelF
             else
             {
                 // The mask prompt character is a space, so padding spaces are stripped before
-                // parsing.
-                timer.Interval = int.Parse(SendRate.Text.Replace(" ", ""));
+                // parsing. The timer takes no interval below 1 ms, so 0 runs it at 1 ms too.
+                timer.Interval = Math.Max(1, int.Parse(SendRate.Text.Replace(" ", "")));
             }
         }
 
@@ -146,7 +146,8 @@ namespace SoundLevelF
                 // Peak values run from 0 to 1, so a multiplier of 1 gives 0 to 100. Larger
                 // multipliers can push the value past 100.
                 Single speakerLeft = defaultDevice.AudioMeterInformation.PeakValues[0] * (multiplier*100);
-                Single speakerRight = defaultDevice.AudioMeterInformation.PeakValues[1] * (multiplier*100);
+                // A one-channel device gives its only level to the right bar as well.
+                Single speakerRight = defaultDevice.AudioMeterInformation.PeakValues[Math.Min(1, defaultDevice.AudioMeterInformation.PeakValues.Count - 1)] * (multiplier*100);
                 // The bar is 80 pixels wide at level 100 and grows rightward from x=13.
                 mRectangle1 = new RectangleF(13, 147, 80 * (speakerLeft / 100), 16);
                 // The right bar is anchored at x=173 and grows leftward. A level of 50 gives a
@@ -156,7 +157,16 @@ namespace SoundLevelF
                 // peaks of 0.5 with multiplier 2 give "100:100.".
                 String Vol = Convert.ToInt16(speakerLeft) + ":" + Convert.ToInt16(speakerRight) + ".";
                 char[] ArrV = Vol.ToCharArray();
-                port.Write(new string(ArrV));
+                try
+                {
+                    port.Write(new string(ArrV));
+                }
+                catch
+                {
+                    // The device has gone, so sending stops as Stop would stop it.
+                    StopBTN_Click(this, EventArgs.Empty);
+                    MessageBox.Show("Selected COM port is no longer available", "COM port error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 // This repaints so OnPaint draws the rectangles just computed.
                 this.Invalidate();
             }
@@ -164,15 +174,15 @@ namespace SoundLevelF
 
         private void VolMutliInput_KeyUp(object sender, KeyEventArgs e)
         {
-            // The mask allows one character. Empty or 0 falls back to 1, so a zero multiplier is
-            // never used.
+            // The mask allows one digit, space or sign. Empty, 0 or no digit falls back to 1, so a
+            // zero multiplier is never used.
             if (VolMutliInput.Text == "" || VolMutliInput.Text == "0")
             {
                 multiplier = 1;
             }
             else
             {
-                multiplier = int.Parse(VolMutliInput.Text);
+                multiplier = int.TryParse(VolMutliInput.Text, out int digit) ? digit : 1;
             }
         }  
     }

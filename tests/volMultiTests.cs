@@ -72,8 +72,8 @@ namespace SoundLevelF.Tests
             return frames.Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        // Presses Select, closes the error box that it shows and returns the box's caption.
-        private string SelectExpectingError()
+        // Does what is given, closes the error box that it shows and returns the box's caption.
+        private string ExpectingError(Action action)
         {
             string caption = null;
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -87,7 +87,7 @@ namespace SoundLevelF.Tests
                 }
             };
             closer.Start();
-            Find<Button>("COMportSelect").PerformClick();
+            action();
             closer.Dispose();
             return caption;
         }
@@ -128,7 +128,7 @@ namespace SoundLevelF.Tests
         [Fact]
         public void SelectWithNoPortOrOneThatWontOpenShowsAnError()
         {
-            Assert.NotNull(SelectExpectingError());
+            Assert.NotNull(ExpectingError(Find<Button>("COMportSelect").PerformClick));
 
             // A port that goes away after the list was filled won't open.
             Link("/dev/ttyUSB0", "/dev/ttyUSB9");
@@ -137,7 +137,7 @@ namespace SoundLevelF.Tests
             File.Delete("/dev/ttyUSB9");
             form.Show();
             Find<ListBox>("COMportList").SelectedItem = "/dev/ttyUSB9";
-            Assert.NotNull(SelectExpectingError());
+            Assert.NotNull(ExpectingError(Find<Button>("COMportSelect").PerformClick));
             Assert.False(Find<Panel>("MainPanel").Visible);
         }
 
@@ -152,6 +152,12 @@ namespace SoundLevelF.Tests
 
             Find<Button>("StopBTN").PerformClick();
             Assert.Empty(Run(300));
+
+            // A device that goes away while sending stops it, with an error box.
+            Find<Button>("StartBTN").PerformClick();
+            ((SerialPort)Field("port")).BaseStream.Close();
+            Assert.NotNull(ExpectingError(() => Run(300)));
+            Assert.True(Find<Button>("StartBTN").Enabled);
         }
 
         [Fact]
@@ -162,8 +168,13 @@ namespace SoundLevelF.Tests
             Find<Button>("StartBTN").PerformClick();
             Assert.Equal(new[] { "100:50" }, Run(300).Distinct());
 
-            Type("VolMutliInput", "0");
-            Assert.Equal(new[] { "50:25" }, Run(300).Distinct());
+            // 0, and a lone sign that the mask lets through, fall back to 1.
+            foreach (string text in new[] { "0", "+" })
+            {
+                Type("VolMutliInput", "2");
+                Type("VolMutliInput", text);
+                Assert.Equal(new[] { "50:25" }, Run(300).Distinct());
+            }
         }
 
         [Fact]
@@ -176,9 +187,13 @@ namespace SoundLevelF.Tests
             Type("SendRate", "150");
             Assert.True(Run(1000).Length * 3 < every15);
 
-            // Mono's timer never ticks faster than 15 ms, so 1 ms is read off the timer.
-            Type("SendRate", "");
-            Assert.Equal(1, ((System.Windows.Forms.Timer)Field("timer")).Interval);
+            // Mono's timer never ticks faster than 15 ms, so 1 ms is read off the timer. 0 gives it too.
+            foreach (string text in new[] { "", "0" })
+            {
+                Type("SendRate", "150");
+                Type("SendRate", text);
+                Assert.Equal(1, ((System.Windows.Forms.Timer)Field("timer")).Interval);
+            }
         }
     }
 }
