@@ -122,9 +122,7 @@ namespace SoundLevelF
         private Int16 VolToInt(float vol)
         {
             vol = vol * 100;
-            Int16 Vol = Convert.ToInt16(vol);
-            Int16 VolInt = Vol;
-            return VolInt;
+            return Convert.ToInt16(vol);
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -156,10 +154,9 @@ namespace SoundLevelF
                 // Each frame is "left:right." with both values rounded to Int16. For example,
                 // peaks of 0.5 with multiplier 2 give "100:100.".
                 String Vol = Convert.ToInt16(speakerLeft) + ":" + Convert.ToInt16(speakerRight) + ".";
-                char[] ArrV = Vol.ToCharArray();
                 try
                 {
-                    port.Write(new string(ArrV));
+                    port.Write(Vol);
                 }
                 catch
                 {
